@@ -82,6 +82,7 @@ public class menu : MonoBehaviour
     public bool hareketkontrol = true;
     public bool kopeksil = true;
     int simdikilevelsayi = 1;
+    int bitenlevel;
     int levelsureler = 100;
     float ses1=1;
     public bool arabareset = false;
@@ -251,8 +252,7 @@ public class menu : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // The run coins start at 0, and the saved total is read once here as the base that later
-        // saves add to.
+        // The run coins start at 0. Each save adds the run coins to the total saved so far.
         gecicipara = 0;
         canbar = GameObject.Find("canbar").GetComponent<EnergyBar>();
         ilktoplampara = PlayerPrefs.GetInt("toplampara");
@@ -1887,10 +1887,10 @@ public class menu : MonoBehaviour
         // can fire into the restarted level. Bonussil, MyMethod, arabalevelde and Bonusac2 are
         // started again afterwards.
         StopAllCoroutines();
-        // After a completion, simdikilevelsayi already points at the next level. Stepping it back
-        // makes Reset replay and clean up the level that was just finished.
+        // After a completion, simdikilevelsayi may already point at the next level. Going back to
+        // bitenlevel makes Reset replay and clean up the level that was just finished.
         if (lvlbittimi) {
-            simdikilevelsayi--;
+            simdikilevelsayi = bitenlevel;
         }
 
         StartCoroutine(Bonussil(simdikilevelsayi));
@@ -1935,7 +1935,7 @@ public class menu : MonoBehaviour
         go.transform.rotation = Quaternion.Euler(359.9565f, 91.50124f, 359.6f);
         StopAllCoroutines();
         StartCoroutine(MyMethod());
-        StartCoroutine(Bonussil(simdikilevelsayi));
+        StartCoroutine(Bonussil(lvlbittimi ? bitenlevel : simdikilevelsayi));
         if (PlayerPrefs.GetInt("sesdurum") == 1)        
 		{
 			tiklamasesi.Play ();
@@ -2088,10 +2088,10 @@ public class menu : MonoBehaviour
 	{
 		// The terrain look changes at the 10→11 and 20→21 boundaries. The earlier swap is undone
 		// first so that arabalevelde applies the new band's swap to the base layer.
-		if (simdikilevelsayi == 20) {
+		if (simdikilevelsayi == 21) {
 			ilkterrain();
 		}
-		if (simdikilevelsayi == 10)
+		if (simdikilevelsayi == 11)
 		{
 			ilkterrain();
 		}
@@ -2663,15 +2663,13 @@ public class menu : MonoBehaviour
 			if (zama <= 0) {
 				levelfailed ();
 			}
+			dakika = zama / 60; 
 			if (zama < 60) {
 				saniye = zama;
 			} else {
-				// dakika is assigned only after this line, so the seconds here use the minute
-				// value left from the previous frame.
 				saniye = zama - dakika*60;
 			}
 						
-			dakika = zama / 60; 
 			string zaman = string.Empty;
 			if (dakika<10){
 				zaman = zaman + "0"+dakika ;
@@ -2683,6 +2681,7 @@ public class menu : MonoBehaviour
 			} else {
 				zaman = zaman + ":" + saniye + string.Empty;
 			}
+			Zaman.text = zaman;
 			
 		}
 		
@@ -2693,13 +2692,14 @@ public class menu : MonoBehaviour
 	public void levelbitti()
 	{
         AudioListener.volume = 0f;
-		// Coins are saved only here and in levelfailed. The saved total is the amount read at
-		// Start plus this run's coins.
-		PlayerPrefs.SetInt("toplampara", ilktoplampara+gecicipara);
+		// Coins are saved only here and in levelfailed. This run's coins are added to the saved
+		// total.
+		PlayerPrefs.SetInt("toplampara", PlayerPrefs.GetInt("toplampara")+gecicipara);
 		completetext.text = "LEVEL "+simdikilevelsayi+" COMPLETED";
 		Kontrol.enabled = false;
 		Complete.enabled = true;
 		lvlbittimi = true;
+		bitenlevel = simdikilevelsayi;
 		// reklamgoster runs on both completion and failure, so the interstitial cadence counts
 		// attempts, not only wins.
 		StartCoroutine(reklamgoster());
@@ -2907,7 +2907,7 @@ public class menu : MonoBehaviour
 
 
 	/// <summary>
-	/// A failure throws away this run's coins by saving the starting total again.
+	/// A failure throws away this run's coins and keeps the saved total.
 	/// </summary>
 	public void levelfailed()
 	{
@@ -2917,7 +2917,7 @@ public class menu : MonoBehaviour
 		AudioListener.volume = 0f;
 		StartCoroutine(reklamgoster());
         gecicipara = 0;
-        PlayerPrefs.SetInt("toplampara", ilktoplampara + gecicipara);
+        PlayerPrefs.SetInt("toplampara", PlayerPrefs.GetInt("toplampara") + gecicipara);
     }
 
     private static void UpdateTerrainTexture(TerrainData terrainData, int textureNumberFrom, int textureNumberTo)

@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         public string name = "";
 
-        /// <summary>Copies the object into the scene; the copy is named "NAME(Clone)".</summary>
+        /// <summary>Copies the object's name and place into the scene; the copy is named "NAME(Clone)".</summary>
         public static Transform Instantiate(Transform original)
         {
             var copy = new GameObject(original.gameObject.name + "(Clone)");
@@ -103,7 +103,7 @@ namespace UnityEngine
     public class Transform : Component
     {
         public Vector3 position;
-        public Quaternion rotation = Quaternion.Euler(0, 0, 0);
+        public Quaternion rotation;
 
         public Vector3 eulerAngles => rotation.eulerAngles;
 

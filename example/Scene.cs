@@ -17,7 +17,7 @@ public static class Scene
     public const float Step = 1f / 64;
 
     // Public fields of menu whose object has another name than the field.
-    static readonly string[] renamed = { "MainCamera", "Camera", "Zaman", "zaman", "myRigidbody", "Motor" };
+    static readonly Dictionary<string, string> renamed = new Dictionary<string, string> { ["MainCamera"] = "Camera", ["Zaman"] = "zaman", ["myRigidbody"] = "Motor" };
 
     /// <summary>Builds the scene and returns its menu; Start runs on the first frame.</summary>
     public static menu Build()
@@ -47,8 +47,7 @@ public static class Scene
         var m = new GameObject("menu").AddComponent<menu>();
         foreach (FieldInfo field in typeof(menu).GetFields())
         {
-            int i = Array.IndexOf(renamed, field.Name);
-            string name = i >= 0 ? renamed[i + 1] : field.Name;
+            string name = renamed.GetValueOrDefault(field.Name, field.Name);
             if (field.Name.StartsWith("bonusl"))
             {
                 // A level layout is a prefab: an asset, not in the scene until instantiated.

@@ -27,8 +27,9 @@ public static class Scene
         motor.transform.position = new Vector3(1049.695f, 86.03435f, 1009.379f);
         motor.transform.rotation = Quaternion.Euler(359.9565f, 91.50124f, 359.6f);
         // The engine sound is off until a level is played.
-        motor.AddComponent<MotorControl>().audioSource = motor.AddComponent<AudioSource>();
-        motor.GetComponent<AudioSource>().enabled = false;
+        var engine = motor.AddComponent<AudioSource>();
+        engine.enabled = false;
+        motor.AddComponent<MotorControl>().audioSource = engine;
         var camera = new GameObject("Camera");
         camera.transform.position = new Vector3(1052.997f, 86.53435f, 1011.565f);
         camera.AddComponent<kamerakontrol>().hedef = motor.transform;
@@ -102,11 +103,13 @@ public static class Scene
     /// <summary>Runs frames for that many unscaled seconds, printing each text that changes on the way.</summary>
     public static void Wait(float seconds)
     {
-        var before = Texts().ToDictionary(t => t, t => t.text);
+        // The texts are all in the scene from the start: level layouts hold none.
+        Text[] texts = Texts();
+        var before = texts.ToDictionary(t => t, t => t.text);
         for (int i = (int)Math.Round(seconds / Step); i > 0; i--)
         {
             EngineLoop.Frame(Step);
-            foreach (Text t in Texts().Where(t => t.text != before.GetValueOrDefault(t)))
+            foreach (Text t in texts.Where(t => t.text != before[t]))
             {
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0:F2} s  {1}: {2}", Time.time, t.gameObject.name, t.text));
                 before[t] = t.text;

@@ -130,7 +130,7 @@ namespace UnityEngine
 
         static bool Ready(Routine r)
         {
-            if (r.over || r.frame == frame || r.wait is WaitForEndOfFrame)
+            if (r.frame == frame || r.wait is WaitForEndOfFrame)
             {
                 return false;
             }

@@ -1897,7 +1897,7 @@ public class menu : MonoBehaviour
         if (PlayerPrefs.GetInt("sesdurum") == 1)
 		{
 			tiklamasesi.Play ();
-			AudioListener.volume = 1f;
+			AudioListener.volume = ses1;
 		}
 
         arabareset = true;
@@ -1939,7 +1939,7 @@ public class menu : MonoBehaviour
         if (PlayerPrefs.GetInt("sesdurum") == 1)        
 		{
 			tiklamasesi.Play ();
-			AudioListener.volume = 1f;
+			AudioListener.volume = ses1;
 		}
         oynuyormu = false;
         motorkontrol.audioSource.enabled = false;

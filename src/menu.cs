@@ -1874,7 +1874,7 @@ public class menu : MonoBehaviour
     /// This ends the respawn hold 0.3 s after it began, long enough for the bike to settle at the
     /// spawn point.
     /// </summary>
-    IEnumerator MyMethod()
+    IEnumerator arabaresetbitir()
     {
         yield return new WaitForSeconds(0.3f);
         arabareset = false;
@@ -1884,8 +1884,8 @@ public class menu : MonoBehaviour
     {
         finishyazi.text = string.Empty;
         // StopAllCoroutines cancels a running Countdown, gerisay or delayed reset, so none of them
-        // can fire into the restarted level. Bonussil, MyMethod, arabalevelde and Bonusac2 are
-        // started again afterwards.
+        // can fire into the restarted level. Bonussil, arabaresetbitir, arabalevelde and Bonusac2
+        // are started again afterwards.
         StopAllCoroutines();
         // After a completion, simdikilevelsayi may already point at the next level. Going back to
         // bitenlevel makes Reset replay and clean up the level that was just finished.
@@ -1902,7 +1902,7 @@ public class menu : MonoBehaviour
 
         arabareset = true;
 
-        StartCoroutine(MyMethod());
+        StartCoroutine(arabaresetbitir());
 
         Time.timeScale = 1;
 
@@ -1934,7 +1934,7 @@ public class menu : MonoBehaviour
         go.transform.position = new Vector3(1049.695f, 86.03435f, 1009.379f);
         go.transform.rotation = Quaternion.Euler(359.9565f, 91.50124f, 359.6f);
         StopAllCoroutines();
-        StartCoroutine(MyMethod());
+        StartCoroutine(arabaresetbitir());
         StartCoroutine(Bonussil(lvlbittimi ? bitenlevel : simdikilevelsayi));
         if (PlayerPrefs.GetInt("sesdurum") == 1)        
 		{
@@ -2121,7 +2121,7 @@ public class menu : MonoBehaviour
 		
 		arabareset = true;
 
-        StartCoroutine(MyMethod());
+        StartCoroutine(arabaresetbitir());
 		
 		Time.timeScale = 1;
 

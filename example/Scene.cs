@@ -34,7 +34,6 @@ public static class Scene
         camera.transform.position = new Vector3(1052.997f, 86.53435f, 1011.565f);
         camera.AddComponent<kamerakontrol>().hedef = motor.transform;
         camera.AddComponent<tamekranreklam>();
-        new GameObject("kmesaj");
         new GameObject("Player").AddComponent<kopekzarar>();
         foreach (string name in new[] { "tiklamasesi", "go", "goo" })
         {

@@ -256,22 +256,18 @@ public class menu : MonoBehaviour
         gecicipara = 0;
         canbar = GameObject.Find("canbar").GetComponent<EnergyBar>();
         ilktoplampara = PlayerPrefs.GetInt("toplampara");
-        GameObject myTarget = GameObject.Find("zaman");
 
         // This empties the local asset-bundle cache on every launch.
         Caching.CleanCache();
         reklam = GameObject.Find("Camera").GetComponent<tamekranreklam>();
-        GameObject textraff = GameObject.Find("kmesaj");
-        GameObject go = GameObject.Find("tiklamasesi");
-        tiklamasesi = go.GetComponent<AudioSource>();
+        tiklamasesi = GameObject.Find("tiklamasesi").GetComponent<AudioSource>();
 
         GameObject b = GameObject.Find("Camera");//script scriptini bul
-		goKameraScript = (kamerakontrol)b.GetComponent(typeof(kamerakontrol));//obje uzerindeki script componentini bul 
+		goKameraScript = b.GetComponent<kamerakontrol>();//obje uzerindeki script componentini bul 
         // These are the menu camera angles, the same values l1SolButton restores.
         goKameraScript.acidegistir(-215, 3.96f, 0.5f);
 
-        GameObject d = GameObject.Find("Motor");
-        motorkontrol = d.GetComponent<MotorControl>();
+        motorkontrol = GameObject.Find("Motor").GetComponent<MotorControl>();
 
         go1 = GameObject.Find("go").GetComponent<AudioSource>();
         goo = GameObject.Find("goo").GetComponent<AudioSource>();

@@ -427,8 +427,7 @@ public class menu : MonoBehaviour
     IEnumerator Loadfromweb(string gelen)
     {
 
-        string url = gelen;
-        WWW imageURLWWW = new WWW(url);
+        WWW imageURLWWW = new WWW(gelen);
 
 
         yield return imageURLWWW;
@@ -437,10 +436,9 @@ public class menu : MonoBehaviour
         // previous sprite and enabled state.
         if (imageURLWWW.texture != null)
         {
-			Sprite sprite = new Sprite();
             // The sprite covers a fixed 480×320 area from the bottom-left, so the downloaded image
             // must be at least that large.
-            sprite = Sprite.Create(imageURLWWW.texture, new Rect(0, 0, 480, 320), Vector2.zero);
+            Sprite sprite = Sprite.Create(imageURLWWW.texture, new Rect(0, 0, 480, 320), Vector2.zero);
             reklambuton.image.sprite = sprite;
             tamekranbutton.image.sprite = sprite;
 

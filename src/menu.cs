@@ -2707,17 +2707,14 @@ public class menu : MonoBehaviour
 		// "oy" counts completions. When it reaches 5, it is reset to the value of "oybaslangic"
 		// (1) and the rate canvas opens, so the prompt appears every 5 completions. "oybaslangic"
 		// feeds the default only on the very first read.
-		int mo = PlayerPrefs.GetInt("oybaslangic", 0);
-		int yenilevel = PlayerPrefs.GetInt("oy", mo);
-		if (yenilevel == 5) {
-			int baslangicy = 1;
-				PlayerPrefs.SetInt ("oybaslangic", baslangicy);
-			int yeniy = PlayerPrefs.GetInt("oybaslangic", 0);
-				PlayerPrefs.SetInt ("oy", yeniy);
+		int oysayi = PlayerPrefs.GetInt("oy", PlayerPrefs.GetInt("oybaslangic", 0));
+		if (oysayi == 5) {
+				PlayerPrefs.SetInt ("oybaslangic", 1);
+				PlayerPrefs.SetInt ("oy", PlayerPrefs.GetInt("oybaslangic", 0));
 				oylamasayfasi ();
 
 		} else {
-			PlayerPrefs.SetInt ("oy", yenilevel + 1);
+			PlayerPrefs.SetInt ("oy", oysayi + 1);
 		}
 		// "levelsayi" keeps the largest simdikilevelsayi + 1 seen and is never lowered. For
 		// example, finishing level 4 advances the counter to 5 and stores 6.

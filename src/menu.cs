@@ -2436,8 +2436,8 @@ public class menu : MonoBehaviour
         // The interstitial is requested at each start so it can be loaded before reklamgoster or
         // Pausebt shows it.
         tamekranreklamicinsay = PlayerPrefs.GetInt("tamekranreklamicinsay", 0);
-        int rkgs;
-        int.TryParse(PlayerPrefs.GetString("reklamtamekrangosterimsikligi", "0"), out rkgs);
+        int gosterimsikligi;
+        int.TryParse(PlayerPrefs.GetString("reklamtamekrangosterimsikligi", "0"), out gosterimsikligi);
         reklam.RequestInterstitial();
 
     }

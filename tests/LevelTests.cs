@@ -1,4 +1,4 @@
-// Jobs of a level: start, timer, coins, finish, failure, messages, replay/home/next and the ads,
+// A level: start, timer, coins, finish, failure, messages, replay/home/next and the ads,
 // and the rules they rest on, through menu in the example's scene.
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Jobs of the menus, settings and buttons, through menu in the example's scene.
+// The menus, settings and buttons, through menu in the example's scene.
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
